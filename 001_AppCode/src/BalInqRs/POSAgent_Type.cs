@@ -1,0 +1,43 @@
+using System.Xml.Serialization;
+
+namespace BalInqRs
+{
+
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[XmlRoot("POSAgent", Namespace = "", IsNullable = false)]
+	public class POSAgent_Type
+	{
+
+		private string agentTypeField;
+
+		private string agentIdField;
+
+		public string AgentType
+		{
+			get
+			{
+				return this.agentTypeField;
+			}
+			set
+			{
+				this.agentTypeField = value;
+			}
+		}
+
+		public string AgentId
+		{
+			get
+			{
+				return this.agentIdField;
+			}
+			set
+			{
+				this.agentIdField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,76 @@
+using System.Xml.Serialization;
+
+namespace IFX {
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlRootAttribute("POSSecurity", Namespace="", IsNullable=false)]
+public class POSSecurity_Type {
+    
+    private string pSSNetworkTypeField;
+    
+    private string[] pSSMsgMACField;
+    
+    private string[] pSSMsgEncryptionField;
+    
+    private string pSSCATSecLevelField;
+
+    /// <remarks/>
+    public string PSSNetworkType
+    {
+        get
+        {
+            return this.pSSNetworkTypeField;
+        }
+        set
+        {
+            this.pSSNetworkTypeField = value;
+        }
+    }
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute("PSSMsgMAC")]
+    public string[] PSSMsgMAC
+    {
+        get
+        {
+            return this.pSSMsgMACField;
+        }
+        set
+        {
+            this.pSSMsgMACField = value;
+        }
+    }
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute("PSSMsgEncryption")]
+    public string[] PSSMsgEncryption
+    {
+        get
+        {
+            return this.pSSMsgEncryptionField;
+        }
+        set
+        {
+            this.pSSMsgEncryptionField = value;
+        }
+    }
+    
+    /// <remarks/>
+    public string PSSCATSecLevel
+    {
+        get
+        {
+            return this.pSSCATSecLevelField;
+        }
+        set
+        {
+            this.pSSCATSecLevelField = value;
+        }
+    }
+}
+
+}
