@@ -1,3 +1,5 @@
+using BalInqRs;
+
 namespace IFX {
     using System.Xml.Serialization;
     

@@ -1,3 +1,5 @@
+using IFX;
+
 using System.Xml.Serialization;
 
 namespace BalInqRs

@@ -1,3 +1,5 @@
+using BalInqRs;
+
 using System.Xml.Serialization;
 
 namespace IFX {

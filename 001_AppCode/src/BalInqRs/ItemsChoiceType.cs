@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+
+namespace BalInqRs
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+	[System.SerializableAttribute()]
+	[System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema = false)]
+	public enum ItemsChoiceType
+	{
+		City,
+
+		Country,
+
+		PostAddr,
+
+		PostalCode,
+
+		StateProv,
+	}
+}
