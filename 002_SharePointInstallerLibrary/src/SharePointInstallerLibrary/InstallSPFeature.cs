@@ -9,7 +9,6 @@ using System.Diagnostics;
 using Microsoft.SharePoint;
 using Microsoft.SharePoint.Administration;
 using Microsoft.SharePoint.WebPartPages;
-using Microsoft.SharePoint.WebPartPages.Communication;
 using Microsoft.SharePoint.Workflow;
 using System.Web.UI.WebControls.WebParts;
 using Microsoft.Office.Server.ApplicationRegistry.Administration;
@@ -22,10 +21,7 @@ using System.Windows.Forms;
 using System.Web.UI;
 using System.Security.Principal;
 
-using Microsoft.Office.Server.Administration;
-using Microsoft.SharePoint.CrossFarm;
 using Microsoft.Office.InfoPath.Server.Administration;
-using Microsoft.Office.Server.Search.Administration;
 
 namespace SharePointInstallerLibrary
 {
@@ -981,6 +977,7 @@ namespace SharePointInstallerLibrary
                 }
                 stream = new FileStream("temp", FileMode.Create);
                 udcxxml.Save(stream);
+                stream.Position = 0;
 
                 elevatedCode = new SPSecurity.CodeToRunElevated(delegate()
                 {
@@ -1030,6 +1027,7 @@ namespace SharePointInstallerLibrary
                 node.CreateNavigator().SetValue(temp);
                 stream = new FileStream("temp", FileMode.Create);
                 xmldoc.Save(stream);
+                stream.Position = 0;
             }
             catch (Exception ex)
             {

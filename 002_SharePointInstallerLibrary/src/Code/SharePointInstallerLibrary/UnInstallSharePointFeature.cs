@@ -5,12 +5,8 @@ using Microsoft.Office.Server;
 using Microsoft.Office.Server.ApplicationRegistry.Administration;
 using Microsoft.Office.Server.ApplicationRegistry.Infrastructure;
 using System.IO;
-using Microsoft.Office.InfoPath.Server;
-using Microsoft.Office.InfoPath.Server.Administration;
-using Microsoft.SharePoint.Portal.WebControls;
 using Microsoft.SharePoint.Administration;
 using System.Reflection;
-using Microsoft.Office.InfoPath.Server.Tracing;
 
 namespace SharePointInstallerLibrary
 {
