@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using SharePointInstallerLibrary;
@@ -29,6 +31,8 @@ namespace Backend.Tests
             Directory.CreateDirectory(Work);
             CommandLog = Path.Combine(Work, "commands.log");
             EventLogDir = Path.Combine(Work, "eventlog");
+            // Off Windows, the library's C:\Inetpub\... paths are the folder C: of the working directory.
+            Environment.CurrentDirectory = Work;
             Environment.SetEnvironmentVariable("STANDIN_LOG", CommandLog);
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + EventLogDir);
             Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "stubs", "bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
@@ -84,15 +88,14 @@ namespace Backend.Tests
             return captions;
         }
 
+        /// <summary>The messages the library wrote to the Application event log under ApplicationName.</summary>
         public static string EventLogText()
         {
-            string dir = Path.Combine(EventLogDir, "Application", ApplicationName);
-            if (!Directory.Exists(dir))
-                return "";
-            string text = "";
-            foreach (string file in Directory.GetFiles(dir))
-                text += File.ReadAllText(file);
-            return text;
+            StringBuilder text = new StringBuilder();
+            foreach (EventLogEntry entry in new EventLog("Application").Entries)
+                if (entry.Source == ApplicationName)
+                    text.AppendLine(entry.Message);
+            return text.ToString();
         }
     }
 
@@ -102,6 +105,7 @@ namespace Backend.Tests
         private static int nextPort = 41000;
         public readonly InstallSharePointFeature Installer = new InstallSharePointFeature();
         public readonly int Port;
+        public readonly int InstanceId;
         public readonly string Url;
         public readonly string WebConfig;
 
@@ -109,12 +113,9 @@ namespace Backend.Tests
         {
             Port = Interlocked.Increment(ref nextPort);
             Url = "http://localhost:" + Port;
-            string root = "/Inetpub/wwwroot/wss/VirtualDirectories/" + Port;
-            if (Directory.Exists(root))
-                Directory.Delete(root, true);
-            WebConfig = root + "/web.config";
+            WebConfig = Path.Combine(Env.Work, "C:/Inetpub/wwwroot/wss/VirtualDirectories/" + Port + "/web.config");
             Installer.ApplicationName = Env.ApplicationName;
-            Installer.CreateWebApp("Bank " + Port, Url);
+            InstanceId = Installer.CreateWebApp("Bank " + Port, Url);
         }
 
         public Microsoft.SharePoint.SPWeb Web { get { return new Microsoft.SharePoint.SPSite(Url).RootWeb; } }

@@ -150,6 +150,9 @@ namespace Microsoft.SharePoint.Administration
         internal SPUser SiteOwner { get { return siteOwner; } }
         internal SPWeb RootWeb { get { return rootWeb; } }
 
+        /// <summary>In the root directory as it was given; off Windows, C:\X is the folder C: of the working directory.</summary>
+        private string WebConfigPath { get { return System.IO.Path.Combine(iisSettings[SPUrlZone.Default].Path.ToString().Replace('\\', System.IO.Path.DirectorySeparatorChar), "web.config"); } }
+
         /// <summary>The web application of the farm that serves the URL's port.</summary>
         public static SPWebApplication Lookup(Uri requestUri)
         {
@@ -172,9 +175,8 @@ namespace Microsoft.SharePoint.Administration
         /// <summary>Makes the root directory and, where it has none, a web.config.</summary>
         public void Provision()
         {
-            DirectoryInfo root = iisSettings[SPUrlZone.Default].Path;
-            root.Create();
-            string webConfig = System.IO.Path.Combine(root.FullName, "web.config");
+            string webConfig = WebConfigPath;
+            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(webConfig));
             if (!File.Exists(webConfig))
                 File.WriteAllText(webConfig, "<configuration>\n  <SharePoint>\n    <SafeControls />\n  </SharePoint>\n  <appSettings />\n</configuration>\n");
             Status = SPObjectStatus.Online;
@@ -194,7 +196,7 @@ namespace Microsoft.SharePoint.Administration
         {
             if (webConfigModifications.Count == 0)
                 return;
-            string webConfig = System.IO.Path.Combine(iisSettings[SPUrlZone.Default].Path.FullName, "web.config");
+            string webConfig = WebConfigPath;
             XmlDocument doc = new XmlDocument();
             doc.Load(webConfig);
             foreach (SPWebConfigModification mod in webConfigModifications)
