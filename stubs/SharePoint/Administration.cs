@@ -141,7 +141,6 @@ namespace Microsoft.SharePoint.Administration
         }
 
         public SPFarm Farm { get { return farm; } }
-        public int Port { get { return port; } }
         public Dictionary<SPUrlZone, SPIisSettings> IisSettings { get { return iisSettings; } }
         public List<SPContentDatabase> ContentDatabases { get { return contentDatabases; } }
         public List<SPWebConfigModification> WebConfigModifications { get { return webConfigModifications; } }

@@ -61,7 +61,6 @@ namespace Microsoft.SharePoint
         public SPUser Owner { get { return webApplication.SiteOwner; } }
         public SPWeb RootWeb { get { return webApplication.RootWeb; } }
         public SPWebApplication WebApplication { get { return webApplication; } }
-        public string Url { get { return RootWeb.Url; } }
 
         public SPWeb OpenWeb()
         {
@@ -234,7 +233,6 @@ namespace Microsoft.SharePoint
             this.content = content;
         }
 
-        public string Name { get { return name; } }
         public string Url { get { return parentFolder.Url.Length == 0 ? name : parentFolder.Url + "/" + name; } }
         public Dictionary<string, object> Item { get { return item; } }
         public bool Approved { get; private set; }

@@ -111,7 +111,6 @@ namespace Microsoft.SqlServer.Management.Smo
             }
         }
 
-        public string Name { get { return connectionContext.ServerInstance; } }
         public ServerConnection ConnectionContext { get { return connectionContext; } }
         public DatabaseCollection Databases { get { return databases; } }
         public LoginCollection Logins { get { return logins; } }
