@@ -95,7 +95,6 @@ namespace Microsoft.SharePoint.Administration
     public class SPIisSettings
     {
         public DirectoryInfo Path { get; set; }
-        public string ServerComment { get; set; }
         public int PreferredInstanceId { get; set; }
     }
 
@@ -238,7 +237,6 @@ namespace Microsoft.SharePoint.Administration
         {
             SPIisSettings settings = new SPIisSettings();
             settings.Path = RootDirectory;
-            settings.ServerComment = ServerComment;
             SPWebApplication app = new SPWebApplication(farm, Port, settings);
             if (CreateNewDatabase)
             {
@@ -253,7 +251,6 @@ namespace Microsoft.SharePoint.Administration
     public class SPTimeZone
     {
         public ushort ID { get; internal set; }
-        public string Description { get; internal set; }
     }
 
     public class SPRegionalSettings
@@ -272,7 +269,6 @@ namespace Microsoft.SharePoint.Administration
                     {
                         SPTimeZone timeZone = new SPTimeZone();
                         timeZone.ID = (ushort)(globalTimeZones.Count + 1);
-                        timeZone.Description = zone.DisplayName;
                         globalTimeZones.Add(timeZone);
                     }
                 }

@@ -200,10 +200,7 @@ namespace Microsoft.SharePoint
         public SPFile Add(string urlOfFile, Stream file)
         {
             MemoryStream content = new MemoryStream();
-            byte[] buffer = new byte[4096];
-            int read;
-            while ((read = file.Read(buffer, 0, buffer.Length)) > 0)
-                content.Write(buffer, 0, read);
+            file.CopyTo(content);
             return Add(urlOfFile, content.ToArray(), false);
         }
 

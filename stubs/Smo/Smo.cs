@@ -99,15 +99,17 @@ namespace Microsoft.SqlServer.Management.Smo
             lock (servers)
             {
                 Server known;
-                if (!servers.TryGetValue(serverConnection.ServerInstance, out known))
+                if (servers.TryGetValue(serverConnection.ServerInstance, out known))
                 {
-                    known = this;
+                    databases = known.databases;
+                    logins = known.logins;
+                }
+                else
+                {
                     databases = new DatabaseCollection();
                     logins = new LoginCollection();
                     servers.Add(serverConnection.ServerInstance, this);
                 }
-                databases = known.databases;
-                logins = known.logins;
             }
         }
 
