@@ -133,6 +133,8 @@ namespace Backend.Tests
             XElement[] bills = host.Call("GetBillDetails", "strAccountId", "100200300").Elements(tempuri + "PaymentInfo").ToArray();
             Assert.Equal(2, bills.Length);
             Assert.All(bills, bill => Assert.Equal("100200300", bill.Descendants("ACCTID").Single().Value));
+            Assert.Equal(new[] { "45.99 TELCO-02", "84.20 PG-ELEC-01" },
+                bills.Select(bill => bill.Element("TRNAMT").Value + " " + bill.Element("PAYEEID").Value).OrderBy(bill => bill));
             Assert.Single(host.Call("GetBillDetails", "strAccountId", "100200400").Elements(tempuri + "PaymentInfo"));
 
             // As written, no match answers an array of one empty record.

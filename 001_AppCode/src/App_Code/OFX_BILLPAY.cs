@@ -12,6 +12,16 @@ namespace OFX_BILLPAY {
 
         private OFX.BankAccount bANKACCTFROMField;
 
+        private string tRNAMTField;
+
+        private string pAYEEIDField;
+
+        private string pAYACCTField;
+
+        private string dTDUEField;
+
+        private string mEMOField;
+
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public OFX.BankAccount BANKACCTFROM {
@@ -20,6 +30,61 @@ namespace OFX_BILLPAY {
             }
             set {
                 this.bANKACCTFROMField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string TRNAMT {
+            get {
+                return this.tRNAMTField;
+            }
+            set {
+                this.tRNAMTField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string PAYEEID {
+            get {
+                return this.pAYEEIDField;
+            }
+            set {
+                this.pAYEEIDField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string PAYACCT {
+            get {
+                return this.pAYACCTField;
+            }
+            set {
+                this.pAYACCTField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string DTDUE {
+            get {
+                return this.dTDUEField;
+            }
+            set {
+                this.dTDUEField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string MEMO {
+            get {
+                return this.mEMOField;
+            }
+            set {
+                this.mEMOField = value;
             }
         }
     }
