@@ -137,9 +137,7 @@ namespace Backend.Tests
                 bills.Select(bill => bill.Element("TRNAMT").Value + " " + bill.Element("PAYEEID").Value).OrderBy(bill => bill));
             Assert.Single(host.Call("GetBillDetails", "strAccountId", "100200400").Elements(tempuri + "PaymentInfo"));
 
-            // As written, no match answers an array of one empty record.
-            XElement none = host.Call("GetBillDetails", "strAccountId", "999").Elements(tempuri + "PaymentInfo").Single();
-            Assert.False(none.HasElements);
+            Assert.Empty(host.Call("GetBillDetails", "strAccountId", "999").Elements());
         }
     }
 }

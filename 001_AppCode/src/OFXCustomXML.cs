@@ -208,7 +208,7 @@ public class Service : System.Web.Services.WebService
         string strSearchType = "*.xml";
         string strDirectory = Context.Request.PhysicalApplicationPath + "xmlfiles";
         OFX_BILLPAY.PaymentInfo obPayment = null;
-        OFX_BILLPAY.PaymentInfo[] objPaymentInfo = new OFX_BILLPAY.PaymentInfo[1];
+        OFX_BILLPAY.PaymentInfo[] objPaymentInfo = new OFX_BILLPAY.PaymentInfo[0];
         ArrayList objArrayList = new ArrayList();
 
         //Get all xml files from physical application path        
