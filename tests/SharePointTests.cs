@@ -146,7 +146,9 @@ namespace Backend.Tests
             XmlElement safe = (XmlElement)config.SelectSingleNode("configuration/SharePoint/SafeControls/SafeControl");
             Assert.Equal("Bank.WebParts", safe.GetAttribute("Namespace"));
             Assert.Equal("True", safe.GetAttribute("Safe"));
-            Assert.Empty(SPWebApplication.Lookup(new Uri(farm.Url)).WebConfigModifications);
+            Assert.Equal(1, config.SelectNodes("configuration/appSettings/add[@key='BankServiceUrl']").Count);
+            Assert.Equal(1, config.SelectNodes("configuration/SharePoint/SafeControls/SafeControl").Count);
+            Assert.Equal(new[] { "Bank", "Bank", "Bank" }, SPWebApplication.Lookup(new Uri(farm.Url)).WebConfigModifications.Select(mod => mod.Owner));
         }
 
         [Fact]

@@ -548,14 +548,13 @@ namespace SharePointInstallerLibrary
 
                 SPWebConfigModification mod = new SPWebConfigModification();
                 mod.Path = "configuration/SharePoint/SafeControls";
-                mod.Name = "UpdateSafeControls";
+                mod.Name = string.Format("SafeControl[@Assembly='{0}'][@Namespace='{1}'][@TypeName='*'][@Safe='True']", strAssembly, strNameSpace);
                 mod.Sequence = 0;
                 mod.Owner = strOwner;
                 mod.Type = SPWebConfigModification.SPWebConfigModificationType.EnsureChildNode;
                 mod.Value = string.Format(_SafeControlTemplate, strAssembly, strNameSpace);
                 wa.WebConfigModifications.Add(mod);
                 wa.Farm.Services.GetValue<SPWebService>().ApplyWebConfigModifications();
-                wa.WebConfigModifications.Clear();
                 wa.Update();
             }
             catch (Exception ex)
@@ -576,14 +575,13 @@ namespace SharePointInstallerLibrary
                 SPWebApplication wa = objSite.WebApplication;
                 SPWebConfigModification mod = new SPWebConfigModification();
                 mod.Path = "configuration/appSettings";
-                mod.Name = strConfigName;
+                mod.Name = string.Format("add[@key='{0}']", strKey);
                 mod.Sequence = 0;
                 mod.Owner = strOwner;
                 mod.Type = SPWebConfigModification.SPWebConfigModificationType.EnsureChildNode;
                 mod.Value = string.Format(_AppSettingTemplate, strKey, strValue);
                 wa.WebConfigModifications.Add(mod);
                 wa.Farm.Services.GetValue<SPWebService>().ApplyWebConfigModifications();
-                wa.WebConfigModifications.Clear();
                 wa.Update();
             }
             catch (Exception ex)
@@ -604,14 +602,13 @@ namespace SharePointInstallerLibrary
                 SPWebApplication wa = objSite.WebApplication;
                 SPWebConfigModification mod = new SPWebConfigModification();
                 mod.Path = "configuration/appSettings";
-                mod.Name = strConfigName;
+                mod.Name = string.Format("add[@key='{0}']", strKey);
                 mod.Sequence = 0;
                 mod.Owner = strOwner;
                 mod.Type = SPWebConfigModification.SPWebConfigModificationType.EnsureChildNode;
                 mod.Value = string.Format(_AppSettingTemplate, strKey, strValue);
                 wa.WebConfigModifications.Add(mod);
                 wa.Farm.Services.GetValue<SPWebService>().ApplyWebConfigModifications();
-                wa.WebConfigModifications.Clear();
                 wa.Update();
             }
             catch (Exception ex)
