@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Backend.Tests
 {
-    /// <summary>The site served by 001_AppCode/serve.sh on loopback, as the README starts it.</summary>
+    /// <summary>The site served by AppCode/serve.sh on loopback, as the README starts it.</summary>
     public class WebHost : IDisposable
     {
         private readonly Process server;
@@ -21,7 +21,7 @@ namespace Backend.Tests
         {
             int port = FreePort();
             Url = "http://127.0.0.1:" + port + "/Service.asmx";
-            ProcessStartInfo psi = new ProcessStartInfo("bash", "\"" + Path.Combine(Env.Root, "001_AppCode", "serve.sh") + "\"");
+            ProcessStartInfo psi = new ProcessStartInfo("bash", "\"" + Path.Combine(Env.Root, "AppCode", "serve.sh") + "\"");
             psi.UseShellExecute = false;
             psi.EnvironmentVariables["PORT"] = port.ToString();
             psi.EnvironmentVariables["FASTCGI_PORT"] = FreePort().ToString();
