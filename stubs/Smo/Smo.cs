@@ -261,18 +261,4 @@ namespace Microsoft.SqlServer.Management.Smo
             IsDisabled = false;
         }
     }
-
-    public class DatabaseMapping
-    {
-        public DatabaseMapping(string loginName, string dbName, string userName)
-        {
-            LoginName = loginName;
-            DBName = dbName;
-            UserName = userName;
-        }
-
-        public string LoginName { get; private set; }
-        public string DBName { get; private set; }
-        public string UserName { get; private set; }
-    }
 }

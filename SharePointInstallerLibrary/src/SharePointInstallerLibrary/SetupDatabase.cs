@@ -122,7 +122,6 @@ namespace SharePointInstallerLibrary
 				// Refreshes the login object
 				newlogin.Refresh();
 
-				Microsoft.SqlServer.Management.Smo.DatabaseMapping dbMapping = new Microsoft.SqlServer.Management.Smo.DatabaseMapping(m_Login,m_dbName,m_Login);
 				destinationDatabase.SetOwner(m_Login, true);
 
 				newlogin.DefaultDatabase = m_dbName;
