@@ -85,7 +85,7 @@ namespace SharePointInstallerLibrary
             {
                 string _PathTemplate = "{0}Document Libraries\\{1}";
                 string _Filepath = string.Format(_PathTemplate, strTargetDir, strDocFeatureName);
-                ExcecuteCommand(_Filepath, "Install.bat");
+                ExecuteCommand(_Filepath, "Install.bat");
             }
             catch (Exception ex)
             {
@@ -100,7 +100,7 @@ namespace SharePointInstallerLibrary
             {
                 string _PathTemplate = "{0}SharepPoint Lists\\{1}";
                 string _Filepath = string.Format(_PathTemplate, strTargetDir, strListFeatureName);
-                ExcecuteCommand(_Filepath, "Install.bat");
+                ExecuteCommand(_Filepath, "Install.bat");
 
             }
             catch (Exception ex)
@@ -116,7 +116,7 @@ namespace SharePointInstallerLibrary
             {
                 string _PathTemplate = "{0}Site Pages";
                 string _Filepath = string.Format(_PathTemplate, strTargetDir);
-                ExcecuteCommand(_Filepath, "Install.bat");
+                ExecuteCommand(_Filepath, "Install.bat");
 
             }
             catch (Exception ex)
@@ -132,7 +132,7 @@ namespace SharePointInstallerLibrary
             {
                 string _PathTemplate = "{0}Web Parts\\{1}";
                 string _Filepath = string.Format(_PathTemplate, strTargetDir, strWebPartName);
-                ExcecuteCommand(_Filepath, "Install.bat");
+                ExecuteCommand(_Filepath, "Install.bat");
 
             }
             catch (Exception ex)
@@ -148,7 +148,7 @@ namespace SharePointInstallerLibrary
             {
                 string _PathTemplate = "{0}Workflow\\{1}";
                 string _Filepath = string.Format(_PathTemplate, strTargetDir, strWorkflowName);
-                ExcecuteCommand(_Filepath, "Install.bat");
+                ExecuteCommand(_Filepath, "Install.bat");
             }
             catch (Exception ex)
             {
@@ -200,11 +200,11 @@ namespace SharePointInstallerLibrary
                 SPSecurity.RunWithElevatedPrivileges(elevatedCode);
 
                 XmlDocument xmlDoc = updateBDCXMLValues(strTargetFile, lstBDCValues);
-                XmlNamespaceManager nsmgr1 = new XmlNamespaceManager(xmlDoc.NameTable);
-                nsmgr1.AddNamespace("ns", "http://schemas.microsoft.com/office/2006/03/BusinessDataCatalog");
+                XmlNamespaceManager nsmgr = new XmlNamespaceManager(xmlDoc.NameTable);
+                nsmgr.AddNamespace("ns", "http://schemas.microsoft.com/office/2006/03/BusinessDataCatalog");
                 string xpath = @"/ns:LobSystem";
-                XmlNode node1 = xmlDoc.SelectSingleNode(xpath, nsmgr1);
-                lobSystem = node1.Attributes["Name"].Value;
+                XmlNode node = xmlDoc.SelectSingleNode(xpath, nsmgr);
+                lobSystem = node.Attributes["Name"].Value;
                 importLobSystemFromXML(xmlDoc);
                 
             }
@@ -222,7 +222,7 @@ namespace SharePointInstallerLibrary
             {
                 string _PathTemplate = "{0}Site Definition";
                 string _Filepath = string.Format(_PathTemplate, strTargetDir);
-                ExcecuteCommand(_Filepath, "Install.bat");
+                ExecuteCommand(_Filepath, "Install.bat");
 
             }
             catch (Exception ex)
@@ -329,11 +329,11 @@ namespace SharePointInstallerLibrary
 
                     foreach (System.Web.UI.WebControls.WebParts.WebPart wpp in objWPManager.WebParts)
                     {
-                        Type wrkFlowInitType = wpp.GetType();
-                        if (wrkFlowInitType.Name.Equals(strClassName, StringComparison.InvariantCultureIgnoreCase))
+                        Type webPartType = wpp.GetType();
+                        if (webPartType.Name.Equals(strClassName, StringComparison.InvariantCultureIgnoreCase))
                         {
-                            PropertyInfo lstProertyInfo = wrkFlowInitType.GetProperty(strProperty, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-                            lstProertyInfo.SetValue(wpp, strValue, null);
+                            PropertyInfo propertyInfo = webPartType.GetProperty(strProperty, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+                            propertyInfo.SetValue(wpp, strValue, null);
                             objWPManager.SaveChanges(wpp);
                             objPage.Update();
                         }
@@ -394,13 +394,13 @@ namespace SharePointInstallerLibrary
 
                     foreach (System.Web.UI.WebControls.WebParts.WebPart wpp in objWPManager.WebParts)
                     {
-                        Type wrkFlowInitType = wpp.GetType();
-                        if (wrkFlowInitType.FullName.Equals(TypeName, StringComparison.InvariantCultureIgnoreCase))
+                        Type webPartType = wpp.GetType();
+                        if (webPartType.FullName.Equals(TypeName, StringComparison.InvariantCultureIgnoreCase))
                         {
                             foreach (KeyValuePair<string, object> property in Properties)
                             {
-                                PropertyInfo lstProertyInfo = wrkFlowInitType.GetProperty(property.Key, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-                                lstProertyInfo.SetValue(wpp, property.Value, null);
+                                PropertyInfo propertyInfo = webPartType.GetProperty(property.Key, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+                                propertyInfo.SetValue(wpp, property.Value, null);
                             }
                             objWPManager.SaveChanges(wpp);
                             objPage.Update();
@@ -448,7 +448,7 @@ namespace SharePointInstallerLibrary
                             string _FileName = string.Format(_PathTemplate, strTargetDir, strFeatureName, strFileSystemFolder, strFile);
                             SPFolder targetFolder = web.Folders[strDocLibName];
                             SPList myLibrary = web.Lists[strDocLibName];
-                            SPFile uploadFile = targetFolder.Files.Add(strFile, File.ReadAllBytes(_FileName), true);
+                            targetFolder.Files.Add(strFile, File.ReadAllBytes(_FileName), true);
                             targetFolder.Update();
                         }
                     });
@@ -656,12 +656,12 @@ namespace SharePointInstallerLibrary
             Console.WriteLine("Success");
         }
 
-        private void ExcecuteCommand(string strWorkingDirectory, string strCommand)
+        private void ExecuteCommand(string strWorkingDirectory, string strCommand)
         {
-            ExcecuteCommand(strWorkingDirectory, strCommand, String.Empty);
+            ExecuteCommand(strWorkingDirectory, strCommand, String.Empty);
         }
 
-        private void ExcecuteCommand(string strWorkingDirectory, string strCommand, string strArgs)
+        private void ExecuteCommand(string strWorkingDirectory, string strCommand, string strArgs)
         {
             try
             {
@@ -790,7 +790,6 @@ namespace SharePointInstallerLibrary
         {
             try
             {
-                string strCommand = @"C:\Program Files\Common Files\Microsoft Shared\web server extensions\12\BIN\STSADM.exe";
                 DirectoryInfo dir = new DirectoryInfo(strTargetDir + "InfoPath");
 
                 if (dir != null)
@@ -802,13 +801,13 @@ namespace SharePointInstallerLibrary
                     {
 
                         string args = " -o execadmsvcjobs";
-                        ExcecuteCommand(strTargetDir, strCommand, args);
+                        ExecuteCommand(strTargetDir, strStsAdmin, args);
 
                         string verifyargs = " -o verifyformtemplate -filename \"" + xsn.FullName + "\"";
-                        ExcecuteCommand(strTargetDir, strCommand, verifyargs);
+                        ExecuteCommand(strTargetDir, strStsAdmin, verifyargs);
                         string uploadargs = " -o uploadformtemplate -filename \"" + xsn.FullName + "\"";
-                        ExcecuteCommand(strTargetDir, strCommand, uploadargs);
-                        ExcecuteCommand(strTargetDir, strCommand, args);
+                        ExecuteCommand(strTargetDir, strStsAdmin, uploadargs);
+                        ExecuteCommand(strTargetDir, strStsAdmin, args);
 
                     }
                 }
@@ -1020,8 +1019,8 @@ namespace SharePointInstallerLibrary
                 XmlNamespaceManager nsmgr = new XmlNamespaceManager(xmldoc.NameTable);
                 nsmgr.AddNamespace(xmldoc.DocumentElement.Prefix, xmldoc.DocumentElement.NamespaceURI);
                 XmlNode node = xmldoc.SelectSingleNode(string.Format(@"{0}DataSource/{0}ConnectionInfo/{0}UpdateCommand/{0}FolderName", xmldoc.DocumentElement.Prefix + ":"), nsmgr);
-                String temp = root.Url + "/"+ strDocLibName+ "/";
-                node.CreateNavigator().SetValue(temp);
+                String strFolderUrl = root.Url + "/"+ strDocLibName+ "/";
+                node.CreateNavigator().SetValue(strFolderUrl);
                 stream = new FileStream("temp", FileMode.Create);
                 xmldoc.Save(stream);
                 stream.Position = 0;
@@ -1114,14 +1113,12 @@ namespace SharePointInstallerLibrary
 
         public void AddPages(string strTargetDir, string strPagesFeature, string strSiteUrl)
         {
-            string _PathTemplate;
-            string _Filepath;
+            string strArgs;
             SPSecurity.CodeToRunElevated elevatedCode = null;
             try
             {
-                _PathTemplate = @"C:\Program Files\Common Files\Microsoft Shared\web server extensions\12\BIN\STSADM.exe";
-                _Filepath = @"-o activatefeature -name " + strPagesFeature + " -url " + strSiteUrl;
-                ExcecuteCommand(strTargetDir, _PathTemplate, _Filepath);
+                strArgs = @"-o activatefeature -name " + strPagesFeature + " -url " + strSiteUrl;
+                ExecuteCommand(strTargetDir, strStsAdmin, strArgs);
 
                 elevatedCode = new SPSecurity.CodeToRunElevated(delegate()
                 {
@@ -1153,7 +1150,7 @@ namespace SharePointInstallerLibrary
             {
                 string _PathTemplate = "{0}Feature\\{1}";
                 string _Filepath = string.Format(_PathTemplate, strTargetDir, strFeatureName);
-                ExcecuteCommand(_Filepath, "Install.bat");
+                ExecuteCommand(_Filepath, "Install.bat");
 
             }
             catch (Exception ex)
@@ -1166,24 +1163,22 @@ namespace SharePointInstallerLibrary
         public string UploadExcelSheets(FileInfo ExcelFile, string SiteUrl, string LibraryName)
         {
 
-            string strCommand = @"C:\Program Files\Common Files\Microsoft Shared\web server extensions\12\BIN\STSADM.exe";
             string args = @" -o add-ecsfiletrustedlocation -ssp ""{0}"" -location ""{1}"" -includechildren true -locationtype SharePoint -allowexternaldata dclandembedded -warnondatarefresh false -StopOpenOnRefreshFailure false -PeriodicCacheLifetime 60 -ManualCacheLifetime 0 -AllowUdfs true";
             SPSite objSPSite = null;
             string targetLocation = string.Empty;
             string strSSPName = string.Empty;
             SPFolder folder = null;
-            SPFile file = null;
 
             objSPSite = OpenSiteAsOwner(SiteUrl);
 
             if (objSPSite != null)
             {
                 folder = objSPSite.RootWeb.Folders[LibraryName];
-                file = folder.Files.Add(ExcelFile.Name, ExcelFile.Open(FileMode.Open, FileAccess.Read));
+                folder.Files.Add(ExcelFile.Name, ExcelFile.Open(FileMode.Open, FileAccess.Read));
                 folder.Update();
                 targetLocation = folder.ParentWeb.Url + "/" + folder.Url;
                 strSSPName = GetSSPName(objSPSite);
-                ExcecuteCommand(ExcelFile.DirectoryName, strCommand, string.Format(args, strSSPName, targetLocation));
+                ExecuteCommand(ExcelFile.DirectoryName, strStsAdmin, string.Format(args, strSSPName, targetLocation));
 
             }
             return targetLocation;
@@ -1191,7 +1186,6 @@ namespace SharePointInstallerLibrary
 
         public string UploadODC(FileInfo ODCFile, string SiteUrl, string LibraryName)
         {
-            string strCommand = @"C:\Program Files\Common Files\Microsoft Shared\web server extensions\12\BIN\STSADM.exe";
             string args = @" -o add-ecstrusteddataconnectionlibrary -ssp ""{0}"" -location ""{1}""";
             SPSite objSPSite = null;
 
@@ -1211,7 +1205,7 @@ namespace SharePointInstallerLibrary
                 folder.Update();
                 targetLocation = folder.ParentWeb.Url + "/" + folder.Url;
                 strSSPName = GetSSPName(objSPSite);
-                ExcecuteCommand(ODCFile.DirectoryName, strCommand, string.Format(args, strSSPName, targetLocation));
+                ExecuteCommand(ODCFile.DirectoryName, strStsAdmin, string.Format(args, strSSPName, targetLocation));
             }
             return targetLocation;
         }

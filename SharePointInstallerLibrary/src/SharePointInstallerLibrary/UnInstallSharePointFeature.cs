@@ -28,7 +28,7 @@ namespace SharePointInstallerLibrary
         {
             string strTemplate = @"{0}Web Parts\{1}";
             string strWorkingDirectory = string.Format(strTemplate, strTargetDir, strWebPartName);
-            ExcecuteCommand(strWorkingDirectory, "UnInstall.bat", strUrl);
+            ExecuteCommand(strWorkingDirectory, "UnInstall.bat", strUrl);
         }
 
 
@@ -36,29 +36,29 @@ namespace SharePointInstallerLibrary
         {
             string strTemplate = @"{0}Site Pages";
             string strWorkingDirectory = string.Format(strTemplate, strTargetDir);
-            ExcecuteCommand(strWorkingDirectory, "UnInstall.bat", strUrl);
+            ExecuteCommand(strWorkingDirectory, "UnInstall.bat", strUrl);
         }
 
         public void UnInstallDocumentLibrary(string strTargetDir, string strUrl, string strDocFeatureName)
         {
             string strTemplate = @"{0}Document Libraries\{1}";
             string strWorkingDirectory = string.Format(strTemplate, strTargetDir, strDocFeatureName);
-            ExcecuteCommand(strWorkingDirectory, "UnInstall.bat", strUrl);
+            ExecuteCommand(strWorkingDirectory, "UnInstall.bat", strUrl);
         }
 
         public void UnInstallSharepointList(string strTargetDir, string strUrl, string strListFeatureName)
         {
             string strTemplate = @"{0}SharepPoint Lists\{1}";
             string strWorkingDirectory = string.Format(strTemplate, strTargetDir, strListFeatureName);
-            ExcecuteCommand(strWorkingDirectory, "UnInstall.bat", strUrl);
+            ExecuteCommand(strWorkingDirectory, "UnInstall.bat", strUrl);
         }
 
-        private void ExcecuteCommand(string strWorkingDirectory, string strCommand)
+        private void ExecuteCommand(string strWorkingDirectory, string strCommand)
         {
-            ExcecuteCommand(strWorkingDirectory, strCommand, string.Empty);
+            ExecuteCommand(strWorkingDirectory, strCommand, string.Empty);
         }
 
-        private void ExcecuteCommand(string strWorkingDirectory, string strCommand, string strArgs)
+        private void ExecuteCommand(string strWorkingDirectory, string strCommand, string strArgs)
         {
             try
             {
@@ -163,7 +163,7 @@ SPSecurity.CodeToRunElevated(
             {
                 string strTemplate = @"{0}Workflow\{1}";
                 string strWorkingDirectory = string.Format(strTemplate, strTargetDir, strWorkflowName);
-                ExcecuteCommand(strWorkingDirectory, "UnInstall.bat", strUrl);
+                ExecuteCommand(strWorkingDirectory, "UnInstall.bat", strUrl);
             }
             catch (Exception ex)
             {
@@ -177,7 +177,7 @@ SPSecurity.CodeToRunElevated(
             {
                 string strTemplate = @"{0}Site Definition";
                 string strWorkingDirectory = string.Format(strTemplate, strTargetDir);
-                ExcecuteCommand(strWorkingDirectory, "UnInstall.bat");
+                ExecuteCommand(strWorkingDirectory, "UnInstall.bat");
 
                 
             }
@@ -234,13 +234,12 @@ SPSecurity.CodeToRunElevated(
                     
                     foreach (FileInfo xsnTemplate in xsnTemplates)
                     {
-                        string Cmd = @"C:\Program Files\Common Files\Microsoft Shared\web server extensions\12\BIN\STSADM.exe";
                         string Args = " -o execadmsvcjobs";
-                        ExcecuteCommand(strTargetDir, Cmd, Args);
+                        ExecuteCommand(strTargetDir, strStsAdmin, Args);
 
                         Args = " -o removeformtemplate -filename \"" + xsnTemplate.FullName + "\"";
 
-                        ExcecuteCommand(strTargetDir, Cmd, Args);
+                        ExecuteCommand(strTargetDir, strStsAdmin, Args);
 
                     }
                 }
@@ -268,7 +267,7 @@ SPSecurity.CodeToRunElevated(
              {
                 string strTemplate = @"{0}Feature\{1}";
                 string strWorkingDirectory = string.Format(strTemplate, strTargetDir, strFeatureName);
-                ExcecuteCommand(strWorkingDirectory, "UnInstall.bat", strSiteUrl);
+                ExecuteCommand(strWorkingDirectory, "UnInstall.bat", strSiteUrl);
             }
             catch (Exception ex)
             {
@@ -282,13 +281,13 @@ SPSecurity.CodeToRunElevated(
             
             string strTemplate = @" -o remove-ecsfiletrustedlocation  -ssp ""{0}"" -location ""{1}""  -locationtype  ""{2}"" ";
 
-                string strWorkingDirectory = string.Format(strTemplate, EscapeQuotes(strSharedServices), EscapeQuotes(strLocation), EscapeQuotes(strLocationType));
+                string strArgs = string.Format(strTemplate, EscapeQuotes(strSharedServices), EscapeQuotes(strLocation), EscapeQuotes(strLocationType));
             
             
                     
             
             
-                ProcessStartInfo procStartInfo = new ProcessStartInfo(strStsAdmin, strWorkingDirectory);
+                ProcessStartInfo procStartInfo = new ProcessStartInfo(strStsAdmin, strArgs);
                 Process proc = Process.Start(procStartInfo);
                 proc.WaitForExit();
         }
@@ -298,13 +297,13 @@ SPSecurity.CodeToRunElevated(
         {
           
             string strTemplate = @" -o remove-ecstrusteddataconnectionlibrary  -ssp ""{0}"" -location ""{1}""";
-          string strWorkingDirectory = string.Format(strTemplate, EscapeQuotes(strSharedServices), EscapeQuotes(strLocation));
+          string strArgs = string.Format(strTemplate, EscapeQuotes(strSharedServices), EscapeQuotes(strLocation));
           
           
                 
           
           
-              ProcessStartInfo procStartInfo = new ProcessStartInfo(strStsAdmin, strWorkingDirectory);
+              ProcessStartInfo procStartInfo = new ProcessStartInfo(strStsAdmin, strArgs);
               Process proc = Process.Start(procStartInfo);
               proc.WaitForExit();
         }
@@ -314,13 +313,13 @@ SPSecurity.CodeToRunElevated(
             
             string strTemplate = @" -o remove-ecsfiletrustedlocation  -ssp ""{0}"" -location {1}  -locationtype  {2} ";
 
-                string strWorkingDirectory = string.Format(strTemplate, EscapeQuotes(strSharedServices), strLocation, strLocationType);
+                string strArgs = string.Format(strTemplate, EscapeQuotes(strSharedServices), strLocation, strLocationType);
             
             
                     
             
             
-                ProcessStartInfo procStartInfo = new ProcessStartInfo(strStsAdmin, strWorkingDirectory);
+                ProcessStartInfo procStartInfo = new ProcessStartInfo(strStsAdmin, strArgs);
                 Process proc = Process.Start(procStartInfo);
                 proc.WaitForExit();
         }
@@ -330,13 +329,13 @@ SPSecurity.CodeToRunElevated(
             
             string strTemplate = @" -o remove-ecsuserdefinedfunction  -ssp ""{0}"" -Assembly ""{1}""  -AssemblyLocation ""{2}""  ";
 
-                string strWorkingDirectory = string.Format(strTemplate, EscapeQuotes(strSharedServices), EscapeQuotes(strAssembly), EscapeQuotes(strAssemblyLocation));
+                string strArgs = string.Format(strTemplate, EscapeQuotes(strSharedServices), EscapeQuotes(strAssembly), EscapeQuotes(strAssemblyLocation));
             
             
                     
             
             
-                ProcessStartInfo procStartInfo = new ProcessStartInfo(strStsAdmin, strWorkingDirectory);
+                ProcessStartInfo procStartInfo = new ProcessStartInfo(strStsAdmin, strArgs);
                 Process proc = Process.Start(procStartInfo);
                 proc.WaitForExit();
         }
