@@ -86,7 +86,7 @@ public class Service : System.Web.Services.WebService
         DirectoryInfo objDirectoryInfo = new DirectoryInfo(strDirectory + @"\IFXResponseFile");
         Getfiles(objDirectoryInfo, strSearchType, ref objArrayList);
 
-        string strString = null;
+        string strResult = null;
 
         //Getting all the details of IFX Schema
         foreach (string sFile in objArrayList)
@@ -103,7 +103,7 @@ public class Service : System.Web.Services.WebService
                     objIFXResult = new XmlDocument();
                     objIFXResult.XmlResolver = null;
                     objIFXResult.Load(sFile);
-                    strString = objIFXResult.OuterXml;
+                    strResult = objIFXResult.OuterXml;
                 }
             }
             catch (Exception ex)
@@ -113,7 +113,7 @@ public class Service : System.Web.Services.WebService
             }
             objIfxResponse = null;
         }
-        return strString;
+        return strResult;
     }
 
     /// <summary>
@@ -134,7 +134,7 @@ public class Service : System.Web.Services.WebService
         DirectoryInfo objDirectoryInfo = new DirectoryInfo(strDirectory + "\\OFXResponseFile");
         Getfiles(objDirectoryInfo, strSearchType, ref objArrayList);
 
-        string strString = null;
+        string strResult = null;
 
         //Getting all the details of OFX Schema
         foreach (string sFile in objArrayList)
@@ -149,11 +149,11 @@ public class Service : System.Web.Services.WebService
                 objOfxXmlDocument = new XmlDocument();
                 objOfxXmlDocument.XmlResolver = null;
                 objOfxXmlDocument.Load(sFile);
-                strString = objOfxXmlDocument.OuterXml;
+                strResult = objOfxXmlDocument.OuterXml;
             }
             objOfxStatementResponse = null;
         }
-        return strString;
+        return strResult;
     }
 
     /// <summary>
@@ -175,7 +175,7 @@ public class Service : System.Web.Services.WebService
         DirectoryInfo objDirectoryInfo = new DirectoryInfo(strDirectory + @"\OFXResponseFile");
         Getfiles(objDirectoryInfo, strSearchType, ref objArrayList);
 
-        string strString = null;
+        string strResult = null;
 
         //Getting all the details of OFX Schema
         foreach (string sFile in objArrayList)
@@ -190,11 +190,11 @@ public class Service : System.Web.Services.WebService
                 objOfxXmlDocument = new XmlDocument();
                 objOfxXmlDocument.XmlResolver = null;
                 objOfxXmlDocument.Load(sFile);
-                strString = objOfxXmlDocument.OuterXml;
+                strResult = objOfxXmlDocument.OuterXml;
             }
             objOfxStatementResponse = null;
         }
-        return strString;
+        return strResult;
     }
 
     /// <summary>
@@ -220,7 +220,6 @@ public class Service : System.Web.Services.WebService
         foreach (string sFile in objArrayList)
         {
 
-            obPayment = new OFX_BILLPAY.PaymentInfo();
             obPayment = this.GetBillPayObject(sFile);
 
             //Checking the Unique Account ID with Response Account ID
@@ -301,8 +300,6 @@ public class Service : System.Web.Services.WebService
         FileStream objStream = null;
         try
         {
-            objIfxType = new IFX.DepAcctStmtInqRs_Type();
-
             //Opens the file which contains an IFX response schema
             objStream = new FileStream(strFilename, FileMode.Open, FileAccess.Read);
 
@@ -341,8 +338,6 @@ public class Service : System.Web.Services.WebService
         FileStream objStream = null;
         try
         {
-            objOfxResponse = new OFX.StatementResponse();
-
             //Opens the file which contains an OFX response schema
             objStream = new FileStream(strFilename, FileMode.Open, FileAccess.Read);
 
@@ -381,8 +376,6 @@ public class Service : System.Web.Services.WebService
         FileStream objStream = null;
         try
         {
-            objBalInqResult = new BalInqRs.BalInqRs_Type();
-
             //Opens the file which contains an BalINQ response schema
             objStream = new FileStream(strFileName, FileMode.Open, FileAccess.Read);
             if (objStream != null)
@@ -420,8 +413,6 @@ public class Service : System.Web.Services.WebService
         FileStream objStream = null;
         try
         {
-            objPayment = new OFX_BILLPAY.PaymentInfo();
-
             //Opens the file which contains an Payment Info schema
             objStream = new FileStream(strFilename, FileMode.Open, FileAccess.Read);
 
