@@ -242,12 +242,23 @@ namespace Microsoft.SqlServer.Management.Smo
         {
         }
 
+        /// <summary>The server keeps its own copy: later changes reach it only through Alter.</summary>
         public void Create(string password, LoginCreateOptions options)
         {
             if (parent.Logins.Contains(name))
                 throw new InvalidOperationException("The login '" + name + "' already exists.");
             Password = password;
-            parent.Logins.Add(name, this);
+            parent.Logins.Add(name, new Login(parent, name) { LoginType = LoginType, DefaultDatabase = DefaultDatabase, Language = Language, Password = password });
+        }
+
+        /// <summary>Writes the default database and language to the server's login.</summary>
+        public void Alter()
+        {
+            Login stored = parent.Logins[name];
+            if (stored == null)
+                throw new InvalidOperationException("The login '" + name + "' does not exist.");
+            stored.DefaultDatabase = DefaultDatabase;
+            stored.Language = Language;
         }
 
         public void Drop()
@@ -259,6 +270,7 @@ namespace Microsoft.SqlServer.Management.Smo
         public void Enable()
         {
             IsDisabled = false;
+            parent.Logins[name].IsDisabled = false;
         }
     }
 }

@@ -85,10 +85,11 @@ namespace SharePointInstallerLibrary
 		/// </summary>
 		public void CreateDB()
 		{
+			Microsoft.SqlServer.Management.Smo.Server smosqlServer = null;
 			try
 			{
 				// Connect to the configured instance of SQL Server. 
-				Microsoft.SqlServer.Management.Smo.Server smosqlServer = new Microsoft.SqlServer.Management.Smo.Server(m_sqlServerName);
+				smosqlServer = new Microsoft.SqlServer.Management.Smo.Server(m_sqlServerName);
 				smosqlServer.ConnectionContext.Connect();
 
 				// Create blank database
@@ -126,6 +127,7 @@ namespace SharePointInstallerLibrary
 
 				newlogin.DefaultDatabase = m_dbName;
 				newlogin.Language = "us_english";
+				newlogin.Alter();
 				// for an added login, we can only change the DefaultDatabase and DefaultLanguage
 				// other properties require that the login be dropped and re-created.
 				newlogin.Enable();
@@ -135,6 +137,8 @@ namespace SharePointInstallerLibrary
 			}
 			catch (System.Exception e)
 			{
+				if (smosqlServer != null)
+					smosqlServer.ConnectionContext.Disconnect();
 				// Logging to event log here.
 				System.Diagnostics.EventLog.WriteEntry(this.strApplicationName, e.ToString() ,EventLogEntryType.Error);
 				MessageBox.Show(String.Format(strErrorTemplate, "Database"),String.Format(strErrorHeaderTemplate, this.strApplicationName), MessageBoxButtons.OK);
@@ -146,10 +150,11 @@ namespace SharePointInstallerLibrary
 		/// </summary>
 		public void DropDB()
 		{
+			Microsoft.SqlServer.Management.Smo.Server smosqlServer = null;
 			try
 			{
 				// Connect to the configured instance of SQL Server. 
-				Microsoft.SqlServer.Management.Smo.Server smosqlServer = new Microsoft.SqlServer.Management.Smo.Server(m_sqlServerName);
+				smosqlServer = new Microsoft.SqlServer.Management.Smo.Server(m_sqlServerName);
 				smosqlServer.ConnectionContext.Connect();
 				//If database already exist, drop it
 				if(smosqlServer.Databases.Contains(m_dbName))
@@ -163,6 +168,8 @@ namespace SharePointInstallerLibrary
 			}
 			catch (System.Exception e)
 			{
+				if (smosqlServer != null)
+					smosqlServer.ConnectionContext.Disconnect();
 				// Logging to event log here.
                 System.Diagnostics.EventLog.WriteEntry(this.strApplicationName, e.ToString(), EventLogEntryType.Error);
                 MessageBox.Show(String.Format(strErrorTemplate, "Drop Database"), String.Format(strErrorHeaderTemplate, this.strApplicationName), MessageBoxButtons.OK);
