@@ -31,6 +31,7 @@ namespace SharePointInstallerLibrary
 
                 String schemaClassName = parent.SchemaClassName.ToString();
 
+                using (parent)
                 if (schemaClassName.EndsWith("Service"))
                 {
                     DirectoryEntries entries = parent.Children;
@@ -42,6 +43,8 @@ namespace SharePointInstallerLibrary
                     vrEntry.Properties["Path"][0] = physicalPath;
                     vrEntry.Properties["AccessScript"][0] = true;
                     vrEntry.CommitChanges();
+                    vrEntry.Dispose();
+                    newEntry.Dispose();
                     // Must set the ServerBindings or SecureBindings property
                     // before starting this new site
                     Console.WriteLine(" Done. Your site will not start until you set the "
@@ -150,7 +153,7 @@ namespace SharePointInstallerLibrary
                    
 
                     string strFrameworkPath = System.Runtime.InteropServices.RuntimeEnvironment.GetRuntimeDirectory();
-                    string strArgsTemplate = " -s W3SVC/{0}/Root/{1}";
+                    string strArgsTemplate = " -s \"W3SVC/{0}/Root/{1}\"";
                     ProcessStartInfo procStartInfo = new ProcessStartInfo("Aspnet_regiis.exe",
                         string.Format(strArgsTemplate, siteID.ToString(), vDirName));
                     procStartInfo.WorkingDirectory = strFrameworkPath;

@@ -25,21 +25,21 @@ namespace SharePointInstallerLibrary
                 DirectoryEntry parent = new DirectoryEntry(metabasePath);
                 String schemaClassName = parent.SchemaClassName.ToString();
 
+                using (parent)
                 if (schemaClassName.EndsWith("Server") || schemaClassName.EndsWith("VirtualDir"))
                 {
                     DirectoryEntries entries = parent.Children;
 
                     try
                     {
-                        DirectoryEntry newEntry = entries.Find(vDirName, schemaClassName.Replace("Service", "VirtualDir"));
-
-                        if (newEntry != null)
-                            entries.Remove(newEntry);
+                        using (DirectoryEntry newEntry = entries.Find(vDirName, schemaClassName.Replace("Service", "VirtualDir")))
+                            if (newEntry != null)
+                                entries.Remove(newEntry);
 
                     }
                     catch (Exception )
                     {
-                        
+                        throw;
                     }
                     
                     
