@@ -53,6 +53,8 @@ namespace SharePointInstallerLibrary
                 SPFarm farm = SPWebService.AdministrationService.Farm;
                 SPWebApplicationBuilder webAppBuilder = new SPWebApplicationBuilder(farm);
                 port = GetPort(strUrl);
+                if (port == -1)
+                    throw new ArgumentException(string.Format("Specified url is invalid [{0}]", strUrl));
                 webAppBuilder.Port = port;
                 webAppBuilder.RootDirectory = new DirectoryInfo("C:\\Inetpub\\wwwroot\\wss\\VirtualDirectories\\" + port.ToString());
                 webAppBuilder.ServerComment = strTitle + " - " + port.ToString();
@@ -187,13 +189,16 @@ namespace SharePointInstallerLibrary
                     try
                     {
 
-                        SPSite objSite = new SPSite(strUrl);
-                        ServerContext context = ServerContext.GetContext(objSite);
-                        SetupBDC(context);
+                        using (SPSite objSite = new SPSite(strUrl))
+                        {
+                            ServerContext context = ServerContext.GetContext(objSite);
+                            SetupBDC(context);
+                        }
                     }
                     catch (Exception ex)
                     {
                         EventLog.WriteEntry(ApplicationName, ex.ToString(), EventLogEntryType.Error);
+                        throw;
                     }
 
                 });
@@ -212,6 +217,7 @@ namespace SharePointInstallerLibrary
             {
                 EventLog.WriteEntry(ApplicationName, ex.ToString(), EventLogEntryType.Error);
                 MessageBox.Show(String.Format(strErrorTemplate, "BDC"), String.Format(strErrorHeaderTemplate, ApplicationName), MessageBoxButtons.OK);
+                lobSystem = "";
             }
             return lobSystem;
         }
@@ -450,6 +456,7 @@ namespace SharePointInstallerLibrary
                             SPList myLibrary = web.Lists[strDocLibName];
                             targetFolder.Files.Add(strFile, File.ReadAllBytes(_FileName), true);
                             targetFolder.Update();
+                            web.Close();
                         }
                     });
                 SPSecurity.RunWithElevatedPrivileges(elevatedCode);
@@ -481,6 +488,7 @@ namespace SharePointInstallerLibrary
                             SPFile uploadFile = targetFolder.Files.Add(strFile, File.ReadAllBytes(_FileName), true);
                             uploadFile.Item[strCustomColumnName] = strCustomColumnValue;
                             targetFolder.Update();
+                            web.Close();
                         }
                     });
                 SPSecurity.RunWithElevatedPrivileges(elevatedCode);
@@ -556,6 +564,7 @@ namespace SharePointInstallerLibrary
                 wa.WebConfigModifications.Add(mod);
                 wa.Farm.Services.GetValue<SPWebService>().ApplyWebConfigModifications();
                 wa.Update();
+                objSite.Close();
             }
             catch (Exception ex)
             {
@@ -583,6 +592,7 @@ namespace SharePointInstallerLibrary
                 wa.WebConfigModifications.Add(mod);
                 wa.Farm.Services.GetValue<SPWebService>().ApplyWebConfigModifications();
                 wa.Update();
+                objSite.Close();
             }
             catch (Exception ex)
             {
@@ -610,6 +620,7 @@ namespace SharePointInstallerLibrary
                 wa.WebConfigModifications.Add(mod);
                 wa.Farm.Services.GetValue<SPWebService>().ApplyWebConfigModifications();
                 wa.Update();
+                objSite.Close();
             }
             catch (Exception ex)
             {
@@ -643,6 +654,7 @@ namespace SharePointInstallerLibrary
                             wfAssociation.AutoStartCreate = !workFlowAssociation;
                             myLibrary.AddWorkflowAssociation(wfAssociation);
                             myLibrary.Update();
+                            web.Close();
                         }
                     });
                 SPSecurity.RunWithElevatedPrivileges(elevatedCode);
@@ -728,6 +740,7 @@ namespace SharePointInstallerLibrary
             catch (Exception ex)
             {
                 EventLog.WriteEntry(ApplicationName, ex.ToString(), EventLogEntryType.Error);
+                throw;
             }
             return appDefXml;
         }
@@ -783,6 +796,7 @@ namespace SharePointInstallerLibrary
             catch (Exception ex)
             {
                 EventLog.WriteEntry(ApplicationName, ex.ToString(), EventLogEntryType.Error);
+                throw;
             }
         }
 
@@ -876,6 +890,7 @@ namespace SharePointInstallerLibrary
                         }
                     }
                 }
+                siteCollection.Close();
             }
             catch (Exception ex)
             {
@@ -918,6 +933,7 @@ namespace SharePointInstallerLibrary
                             rootWeb.AllowUnsafeUpdates = false;
                             rootWeb.Update();
                             rootWeb.Close();
+                            site.Close();
                         }
                         catch (Exception ex)
                         {
@@ -963,6 +979,7 @@ namespace SharePointInstallerLibrary
                 udcxxml = new XmlDocument();
                 udcxxml.XmlResolver = null;
                 udcxxml.Load(stream);
+                stream.Close();
                 nsmgr = new XmlNamespaceManager(udcxxml.NameTable);
                 nsmgr.AddNamespace(udcxxml.DocumentElement.Prefix, udcxxml.DocumentElement.NamespaceURI);
 
@@ -980,8 +997,9 @@ namespace SharePointInstallerLibrary
                     try
                     {
                         SPWeb root;
-                        SPSite site = new SPSite(strUrl);
-                        site = new SPSite(site.ID, site.Owner.UserToken);
+                        SPSite site;
+                        using (SPSite urlSite = new SPSite(strUrl))
+                            site = new SPSite(urlSite.ID, urlSite.Owner.UserToken);
                         root = site.RootWeb;
                         root.AllowUnsafeUpdates = true;
                         SPFolder folder = root.Folders[strDCLName];
@@ -995,6 +1013,7 @@ namespace SharePointInstallerLibrary
                         root.AllowUnsafeUpdates = false;
                         root.Update();
                         root.Close();
+                        site.Close();
                     }
                     catch (Exception ex)
                     {
@@ -1015,12 +1034,14 @@ namespace SharePointInstallerLibrary
             {
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.XmlResolver = null;
-                xmldoc.Load(Udcxfile.Open(FileMode.Open));
+                using (FileStream udcxStream = Udcxfile.Open(FileMode.Open))
+                    xmldoc.Load(udcxStream);
                 XmlNamespaceManager nsmgr = new XmlNamespaceManager(xmldoc.NameTable);
                 nsmgr.AddNamespace(xmldoc.DocumentElement.Prefix, xmldoc.DocumentElement.NamespaceURI);
                 XmlNode node = xmldoc.SelectSingleNode(string.Format(@"{0}DataSource/{0}ConnectionInfo/{0}UpdateCommand/{0}FolderName", xmldoc.DocumentElement.Prefix + ":"), nsmgr);
                 String strFolderUrl = root.Url + "/"+ strDocLibName+ "/";
-                node.CreateNavigator().SetValue(strFolderUrl);
+                if (node != null)
+                    node.CreateNavigator().SetValue(strFolderUrl);
                 stream = new FileStream("temp", FileMode.Create);
                 xmldoc.Save(stream);
                 stream.Position = 0;
@@ -1133,6 +1154,7 @@ namespace SharePointInstallerLibrary
                         web.Update();
                         web.Close();
                     }
+                    site.Close();
                 });
                 SPSecurity.RunWithElevatedPrivileges(elevatedCode);
 
@@ -1250,8 +1272,8 @@ namespace SharePointInstallerLibrary
                 try
                 {
 
-                    objSPSite = new SPSite(SiteUrl);
-                    objSPSite = new SPSite(objSPSite.ID, objSPSite.Owner.UserToken);
+                    using (SPSite site = new SPSite(SiteUrl))
+                        objSPSite = new SPSite(site.ID, site.Owner.UserToken);
                 }
                 catch (Exception ex)
                 {
@@ -1275,6 +1297,7 @@ namespace SharePointInstallerLibrary
             Sharedprovider = ServerContextType.GetProperty("SharedResourceProvider", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             SPPersistedObject SSP = (SPPersistedObject)Sharedprovider.GetValue(context, null);
             strSSPName = SSP.DisplayName;
+            objSPSite.Dispose();
             return strSSPName;
         }
 

@@ -109,7 +109,7 @@ SPSecurity.CodeToRunElevated(
 
                                             if (objServerContext == null)
                                             {
-                                                SPSite objSite = new SPSite(strUrl);
+                                                using (SPSite objSite = new SPSite(strUrl))
                                                 if (objSite != null)
                                                 {
                                                     objServerContext = ServerContext.GetContext(objSite);
@@ -349,8 +349,8 @@ SPSecurity.CodeToRunElevated(
             {
                 try
                 {
-                    objSPSite = new SPSite(SiteUrl);
-                    objSPSite = new SPSite(objSPSite.ID, objSPSite.Owner.UserToken);
+                    using (SPSite site = new SPSite(SiteUrl))
+                        objSPSite = new SPSite(site.ID, site.Owner.UserToken);
                 }
                  
                    
@@ -381,6 +381,7 @@ SPSecurity.CodeToRunElevated(
                 BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
             SPPersistedObject SPO = (SPPersistedObject)pi.GetValue(SC, null);
             strSSPName = SPO.DisplayName;
+            objSPSite.Dispose();
             return strSSPName;
 
         }
