@@ -247,7 +247,6 @@ namespace Microsoft.SqlServer.Management.Smo
         {
             if (parent.Logins.Contains(name))
                 throw new InvalidOperationException("The login '" + name + "' already exists.");
-            Password = password;
             parent.Logins.Add(name, new Login(parent, name) { LoginType = LoginType, DefaultDatabase = DefaultDatabase, Language = Language, Password = password });
         }
 
